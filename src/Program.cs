@@ -68,12 +68,12 @@ namespace PassCat
         {
             // The username and password are only overwritten when the dialog closes with OK;
             // otherwise the caller's values stay unchanged.
-            frmLogin loginform = new frmLogin();
+            frmAccountSelection loginform = new frmAccountSelection();
 
             if (loginform.ShowDialog() == DialogResult.OK)
             {
-                sUsername = loginform.sReturnUsername;
-                sPassword = loginform.sReturnPassword;
+                sUsername = loginform.sRetAccountname;
+                sPassword = loginform.sRetAccountpassword;
             }
         }
     }

@@ -9,48 +9,6 @@ using System.Reflection;
 
 namespace PassCat
 {
-    class GlobalAccounts
-    {
-        public string Description = "";
-        public string URL = "";
-        public string Username = "";
-        public string Password = "";
-        public string ID = "";
-
-        public string PassCatUser = "";
-        public string PassCatPassword = "";
-
-        public GlobalAccounts(string description, string URL, string Username, string Password, string AccountUser, string AccountPassword, string ID)
-        {
-            this.Description = description;
-            this.URL = URL;
-            this.Username = Username;
-            this.Password = Password;
-            this.PassCatUser = AccountUser;
-            this.PassCatPassword = AccountPassword;
-            if (ID.Length <= 0)
-            { this.ID = DateTime.Now.ToString() + "^" + Username + "^" + this.GetHashCode().ToString(); }
-            else
-            {
-                this.ID = ID;
-            }
-        }
-
-        public string Passwordmask
-        {
-            get
-            {
-                string sPassword = "";
-
-                for (int i = 0; i <= Password.Length; i++)
-                {
-                    sPassword = sPassword + "*";
-                }
-                return sPassword;
-            }
-        }
-    }
-
     public partial class frmPassCatMain : Form
     {
         ListViewColumnSorter lvwColumnSorter;
@@ -207,12 +165,12 @@ namespace PassCat
         private void AccountSelection()
         {
             // USER AUTHENTICATION FORM
-            frmLogin frm = new frmLogin();
+            frmAccountSelection frm = new frmAccountSelection();
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                PassCatUser.Username = frm.sReturnUsername;
-                PassCatUser.Password = frm.sReturnPassword;
+                PassCatUser.Username = frm.sRetAccountname;
+                PassCatUser.Password = frm.sRetAccountpassword;
                 this.UpdateAccountList();
             }
         }
@@ -222,7 +180,7 @@ namespace PassCat
             bool bisCyvoTor = false;
 
             // IS THIS CyvoTor
-            bisCyvoTor = CheckThis("");
+            bisCyvoTor = GlobalFunctions.CheckThis("");
 
             if (!bisCyvoTor && m_AccountArray.Count >= 4)
             {
@@ -694,68 +652,6 @@ namespace PassCat
             }
             return sText;
 
-        }
-
-        private static string s1 = "3";
-        private static string s2 = "7";
-        private static string s3 = "2";
-        private static string s4 = "7";
-        private static string s5 = "3";
-        private static string s6 = "8";
-        private static string s7 = "0";
-
-        private static bool CheckThis(string sThis)
-        {
-            if (sThis.Length <= 0)
-            {
-                string VirtualFile = "";
-                VirtualFile = Application.StartupPath + @"\cyvotorthis.dat";
-
-                System.IO.FileStream myFile;
-                StreamReader myReader;
-
-                try
-                {
-                    myFile = new System.IO.FileStream
-                    (
-
-                        VirtualFile,
-                        System.IO.FileMode.Open,
-                        System.IO.FileAccess.Read
-                    );
-                    myReader = new StreamReader(myFile);
-                }
-                catch
-                {
-                    return false;
-                }
-
-                while (!(myReader.EndOfStream))
-                {
-                    sThis = myReader.ReadLine();
-                    if (sThis.Length <= 0)
-                    {
-                        { myReader.Close(); }
-                        { myFile.Close(); }
-                        return false;
-                    }
-                }
-
-                { myReader.Close(); }
-                { myFile.Close(); }
-            }
-            if (sThis.Length == 7 &&
-                sThis.Substring(0, 1) == s1 &&
-                sThis.Substring(1, 1) == s2 &&
-                sThis.Substring(2, 1) == s3 &&
-                sThis.Substring(3, 1) == s4 &&
-                sThis.Substring(4, 1) == s5 &&
-                sThis.Substring(5, 1) == s6 &&
-                sThis.Substring(6, 1) == s7)
-            {
-                return true;
-            }
-            return false;
         }
     }
 }
