@@ -187,6 +187,8 @@ namespace PassCat
             sRetAccountname = "";
             sRetAccountpassword = "";
 
+            // IS THIS CyvoTor
+            bIsIt = GlobalFunctions.CheckThis("");
 
             LoadAccounts();
 
@@ -258,8 +260,8 @@ namespace PassCat
         {
             if (sIncAccountname.Length <= 0)
             {
-                Application.Exit();
                 MessageBox.Show("You must choose an Account Name and enter a Password to continue. Please try again.", "PassCat Account Selection", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Application.Exit();
                 this.ActiveControl = txtPassword;
                 return;
             }

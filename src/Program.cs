@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -43,6 +44,16 @@ namespace PassCat
             // opens and the app exits.
             if (bFromParentApp)
             {
+                // An unlicensed copy asks for a License Key first; Later goes on unlicensed.
+                if (!GlobalFunctions.CheckThis(""))
+                {
+                    frmThis thisform = new frmThis();
+                    if (thisform.ShowDialog() == DialogResult.OK)
+                    {
+                        File.WriteAllText(Application.StartupPath + @"\cyvotorthis.dat", thisform.sIsIt);
+                    }
+                }
+
                 sUsername = "";
                 sPassword = "";
                 AccountSelection(ref sUsername, ref sPassword);
