@@ -38,6 +38,7 @@ namespace PassCat
             this.tsbEditAccount = new System.Windows.Forms.ToolStripButton();
             this.tsbDeleteAccount = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbAccounts = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbRefresh = new System.Windows.Forms.ToolStripButton();
             this.tsbOpenBrowser = new System.Windows.Forms.ToolStripButton();
@@ -80,6 +81,7 @@ namespace PassCat
             this.tsbEditAccount,
             this.tsbDeleteAccount,
             this.toolStripSeparator2,
+            this.tsbAccounts,
             this.toolStripSeparator3,
             this.tsbRefresh,
             this.tsbOpenBrowser,
@@ -153,6 +155,16 @@ namespace PassCat
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(6, 43);
+            // 
+            // tsbAccounts
+            // 
+            this.tsbAccounts.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbAccounts.Image = ((System.Drawing.Image)(resources.GetObject("tsbAccounts.Image")));
+            this.tsbAccounts.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbAccounts.Name = "tsbAccounts";
+            this.tsbAccounts.Size = new System.Drawing.Size(40, 40);
+            this.tsbAccounts.Text = "Select another PassCat Account.";
+            this.tsbAccounts.Click += new System.EventHandler(this.tsbAccounts_Click);
             // 
             // toolStripSeparator3
             // 
@@ -407,6 +419,7 @@ namespace PassCat
         private System.Windows.Forms.ToolStripButton tsbEditAccount;
         private System.Windows.Forms.ToolStripButton tsbDeleteAccount;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton tsbAccounts;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripButton tsbRefresh;
         private System.Windows.Forms.ListView lstAccounts;

@@ -166,6 +166,8 @@ namespace PassCat
         {
             // USER AUTHENTICATION FORM
             frmAccountSelection frm = new frmAccountSelection();
+            frm.sIncAccountname = PassCatUser.Username;
+            frm.sIncAccountpassword = PassCatUser.Password;
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
