@@ -15,17 +15,6 @@ namespace PassCat.Tests
             return Get<ListBox>(form, "lstAccountNames").Items.Cast<Accounts>().Select(a => a.sAccountname).ToArray();
         }
 
-        static Action<Form> SignIn(int index, string password, bool remember)
-        {
-            return f =>
-            {
-                Get<ListBox>(f, "lstAccountNames").SelectedIndex = index;
-                ((frmAccountSelection)f).txtPassword.Text = password;
-                Get<CheckBox>(f, "chkRemember").Checked = remember;
-                Click(f, "cmdOk");
-            };
-        }
-
         [Test]
         public void SignInRefusesMissingOrWrongInputAndRemembersThePassword()
         {
@@ -38,7 +27,7 @@ namespace PassCat.Tests
             CollectionAssert.AreEqual(new[] { "PassCat Account Selection", "You must enter a Password.", "PassCat Account Selection",
                     "The Password you entered does not match the selected Account Name. Please try again.", "PassCat Account Selection" },
                 Answer(() => Assert.AreEqual(DialogResult.OK, form.ShowDialog()),
-                    SignIn(0, "", false), Ok, SignIn(0, "bobpw", false), Ok, SignIn(1, "bobpw", true)));
+                    SignIn(0, ""), Ok, SignIn(0, "bobpw"), Ok, SignIn(1, "bobpw", true)));
             Assert.AreEqual("bob", form.sRetAccountname);
             Assert.AreEqual("bobpw", form.sRetAccountpassword);
 

@@ -121,6 +121,18 @@ namespace PassCat.Tests
             return shown;
         }
 
+        /// <summary>Chooses a PassCat user in frmAccountSelection and presses its Ok.</summary>
+        protected static Action<Form> SignIn(int index, string password, bool remember = false)
+        {
+            return f =>
+            {
+                Get<ListBox>(f, "lstAccountNames").SelectedIndex = index;
+                ((frmAccountSelection)f).txtPassword.Text = password;
+                Get<CheckBox>(f, "chkRemember").Checked = remember;
+                Click(f, "cmdOk");
+            };
+        }
+
         /// <summary>Saves the PassCat users, each with the password name + "pw", through frmAccountSelection's own code.</summary>
         protected static void Users(params string[] names)
         {

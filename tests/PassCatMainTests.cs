@@ -168,12 +168,7 @@ namespace PassCat.Tests
             Answer(() => Click(window, "tsbAccounts"), f => Click(f, "cmdCancel"));
             CollectionAssert.AreEqual(new[] { "Bank|http://Bank.example|me|***" }, Rows(window));
             Assert.IsTrue(window.Visible);
-            Answer(() => Click(window, "tsbAccounts"), f =>
-            {
-                Get<ListBox>(f, "lstAccountNames").SelectedIndex = 1;
-                ((frmAccountSelection)f).txtPassword.Text = "bobpw";
-                Click(f, "cmdOk");
-            });
+            Answer(() => Click(window, "tsbAccounts"), SignIn(1, "bobpw"));
             CollectionAssert.AreEqual(new[] { "Mail|http://Mail.example|me|**" }, Rows(window));
         }
 

@@ -18,13 +18,7 @@ namespace PassCat.Tests
             Users("ann");
             CollectionAssert.AreEqual(new[] { "Please License PassCat", "PassCat Account Selection", "Password Catalog 2.0      copyright (C) 2008 - Sam Rivers" },
                 Answer(() => Main("-x", "startingfromtheparentapp"),
-                    f => Click(f, "cmdCancel"),
-                    f =>
-                    {
-                        ((frmAccountSelection)f).txtPassword.Text = "annpw";
-                        Click(f, "cmdOk");
-                    },
-                    f => f.Close()));
+                    f => Click(f, "cmdCancel"), SignIn(0, "annpw"), f => f.Close()));
 
             CollectionAssert.AreEqual(new[] { "Please License PassCat", "PassCat Account Selection", "You must choose an Account Name and enter a Password to continue. Please try again." },
                 Answer(() => Main("startingfromtheparentapp"), f => Click(f, "cmdCancel"), f => Click(f, "cmdCancel"), Ok));
