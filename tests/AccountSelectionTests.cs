@@ -8,13 +8,6 @@ namespace PassCat.Tests
     [TestFixture]
     public class AccountSelectionTests : FormsFixture
     {
-        static string[] Names()
-        {
-            frmAccountSelection form = new frmAccountSelection();
-            Call(form, "LoadAccounts");
-            return Get<ListBox>(form, "lstAccountNames").Items.Cast<Accounts>().Select(a => a.sAccountname).ToArray();
-        }
-
         [Test]
         public void SignInRefusesMissingOrWrongInputAndRemembersThePassword()
         {
@@ -55,7 +48,7 @@ namespace PassCat.Tests
                         Ok(f);
                     },
                     f => Click(f, "cmdCreateAccount"), Ok, Cancel));
-            CollectionAssert.AreEqual(new[] { "ann" }, Names());
+            CollectionAssert.AreEqual(new[] { "ann annpw No" }, SavedUsers());
         }
     }
 }

@@ -144,6 +144,15 @@ namespace PassCat.Tests
             Call(form, "SaveAccounts");
         }
 
+        /// <summary>What accounts.dat holds, read by frmAccountSelection's own code: name, password and remember.</summary>
+        protected static string[] SavedUsers()
+        {
+            frmAccountSelection form = new frmAccountSelection();
+            Call(form, "LoadAccounts");
+            return Get<ListBox>(form, "lstAccountNames").Items.Cast<Accounts>()
+                .Select(a => a.sAccountname + " " + a.sAccountpassword + " " + a.sAccountremember).ToArray();
+        }
+
         /// <summary>An entry of the PassCat user owner, whose password is owner + "pw".</summary>
         protected static object Entry(string description, string password, string owner, string id = "")
         {

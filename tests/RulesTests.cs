@@ -47,10 +47,7 @@ namespace PassCat.Tests
             names.Items.Add(new Accounts("ann", "annpw", "Yes"));
             names.Items.Add(new Accounts("bob smith", "p w", "No"));
             Call(form, "SaveAccounts");
-            form = new frmAccountSelection();
-            Call(form, "LoadAccounts");
-            CollectionAssert.AreEqual(new[] { "ann annpw Yes", "bob smith p w No" },
-                Get<ListBox>(form, "lstAccountNames").Items.Cast<Accounts>().Select(a => a.sAccountname + " " + a.sAccountpassword + " " + a.sAccountremember).ToArray());
+            CollectionAssert.AreEqual(new[] { "ann annpw Yes", "bob smith p w No" }, SavedUsers());
         }
     }
 }
