@@ -390,7 +390,7 @@ namespace PassCat
                     {
                         lstAccounts.Items.Insert(lstAccounts.Items.Count, itemMasked);
                     }
-                    lstAccounts.Items[lstAccounts.Items.Count - 1].SubItems[3].Tag = myAccount.Password;                
+                    (chkShowPassword.Checked == true ? item : itemMasked).SubItems[3].Tag = myAccount.Password;
                 }
             }
         }

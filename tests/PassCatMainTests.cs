@@ -148,6 +148,10 @@ namespace PassCat.Tests
             CollectionAssert.AreEqual(new[] { "Auto", "Bank", "Cafe" }, Rows(window).Select(r => r.Split('|')[0]).ToArray());
             Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
             CollectionAssert.AreEqual(new[] { "Cafe", "Bank", "Auto" }, Rows(window).Select(r => r.Split('|')[0]).ToArray());
+            Get<CheckBox>(window, "chkShowPassword").Checked = true;
+            Select(window, "Cafe");
+            Click(window, "tsbCopyPassword");
+            Assert.AreEqual("f", Clipboard.GetText());
         }
 
         [Test]
