@@ -320,7 +320,7 @@ namespace PassCat
 
         void LoadAccounts()
         {
-            string sFilename = Directory.GetCurrentDirectory() + "\\accounts.dat";
+            string sFilename = Application.StartupPath + "\\accounts.dat";
             System.IO.FileStream fs = new System.IO.FileStream(sFilename, FileMode.OpenOrCreate, FileAccess.Read);
             System.IO.StreamReader sw = new System.IO.StreamReader(fs);
 
@@ -425,7 +425,7 @@ namespace PassCat
         void SaveAccounts()
         {
             string sFilename = "";
-            sFilename = Directory.GetCurrentDirectory()  + "\\accounts.dat";
+            sFilename = Application.StartupPath  + "\\accounts.dat";
             System.IO.FileStream fs = new System.IO.FileStream(sFilename, FileMode.Create, FileAccess.Write);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
 

@@ -10,23 +10,18 @@ namespace PassCat.Tests
 {
     /// <summary>
     /// Drives PassCat's own forms: a WinForms Timer answers the windows that open while an action
-    /// runs. Each test starts in an empty working folder (accounts.dat) with no passcat.dat or
-    /// cyvotorthis.dat under Application.StartupPath, and removes what it made.
+    /// runs. Each test starts with no accounts.dat, passcat.dat or cyvotorthis.dat under
+    /// Application.StartupPath, and removes what it made.
     /// </summary>
     public abstract class FormsFixture
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         protected static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
         protected static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
-        string folder, previous;
 
         [SetUp]
         public void Arrange()
         {
-            previous = Environment.CurrentDirectory;
-            folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            Environment.CurrentDirectory = folder;
             RemoveStartupFiles();
         }
 
@@ -37,13 +32,12 @@ namespace PassCat.Tests
             {
                 f.Dispose();
             }
-            Environment.CurrentDirectory = previous;
-            Directory.Delete(folder, true);
             RemoveStartupFiles();
         }
 
         static void RemoveStartupFiles()
         {
+            File.Delete(StartupFile("accounts.dat"));
             File.Delete(StartupFile("passcat.dat"));
             File.Delete(StartupFile("cyvotorthis.dat"));
         }
