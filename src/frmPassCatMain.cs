@@ -303,6 +303,9 @@ namespace PassCat
             frm.txtUsername.Text = lstAccounts.SelectedItems[0].SubItems[2].Text;
             frm.txtPassword.Text = lstAccounts.SelectedItems[0].SubItems[3].Tag.ToString();
 
+            using (myStream)
+            using (thisImage)
+            using (frm)
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 bool bDuplicate = true;
