@@ -322,7 +322,7 @@ namespace PassCat
         {
             string sFilename = Application.StartupPath + "\\accounts.dat";
             System.IO.FileStream fs = new System.IO.FileStream(sFilename, FileMode.OpenOrCreate, FileAccess.Read);
-            System.IO.StreamReader sw = new System.IO.StreamReader(fs);
+            System.IO.StreamReader sr = new System.IO.StreamReader(fs);
 
             string sAccountname = "";
             string sAccountpassword = "";
@@ -331,9 +331,9 @@ namespace PassCat
             lstAccountNames.Items.Clear();
 
 
-            while (!sw.EndOfStream)
+            while (!sr.EndOfStream)
             {
-                string sLine = sw.ReadLine();
+                string sLine = sr.ReadLine();
 
                 sLine = RemoveRandomString(sLine);
 
@@ -374,7 +374,7 @@ namespace PassCat
                 }
             }
 
-            sw.Close();
+            sr.Close();
             fs.Close();
 
         }
