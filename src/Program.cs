@@ -48,6 +48,7 @@ namespace PassCat
                 if (!GlobalFunctions.CheckThis(""))
                 {
                     frmThis thisform = new frmThis();
+                    using (thisform)
                     if (thisform.ShowDialog() == DialogResult.OK)
                     {
                         File.WriteAllText(Application.StartupPath + @"\cyvotorthis.dat", thisform.sIsIt);
@@ -81,6 +82,7 @@ namespace PassCat
             // otherwise the caller's values stay unchanged.
             frmAccountSelection loginform = new frmAccountSelection();
 
+            using (loginform)
             if (loginform.ShowDialog() == DialogResult.OK)
             {
                 sUsername = loginform.sRetAccountname;
