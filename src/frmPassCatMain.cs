@@ -169,6 +169,7 @@ namespace PassCat
             frm.sIncAccountname = PassCatUser.Username;
             frm.sIncAccountpassword = PassCatUser.Password;
 
+            using (frm)
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 PassCatUser.Username = frm.sRetAccountname;
